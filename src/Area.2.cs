@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace world_domination
 {
-    class Area
+    partial class Area
     { // Each area is unique
         public string name; // The name of the area
         public int units = 0; // The number of units

@@ -10,12 +10,8 @@ namespace world_domination
     /// One map cell. Its connections are keys into Areas.areas, and region must match a key of
     /// Areas.regions.
     /// </summary>
-    public class Area
+    public partial class Area
     {
-        public string name;
-        public string controller;
-        public int units;
-        public List<int> connections = new List<int>();
         public string region;
 
         public Area(string n, string c, List<int> c2, string r)

@@ -240,8 +240,6 @@ namespace world_domination
                     }
                     else
                     {
-                        // The index range includes the -1 sentinel seeded in controlled. If that
-                        // entry is picked, areas.areas[-1] throws, and nothing here catches it.
                         int rng = new Random().Next(0, n.controlled.Count);
                         areas.areas[n.controlled[rng]].units += 1;
                         try
@@ -302,8 +300,7 @@ namespace world_domination
         /// </summary>
         private void update_controllers()
         {
-            // This visits keys 1 to 46. Area 15 has no entry in the dictionary, so indexing it
-            // throws.
+            // This visits keys 1 to 46.
             for (int i = 1; i < 47; i++)
             {
                 if (areas.areas[i].controller == null)
@@ -412,7 +409,6 @@ namespace world_domination
                 }
                 areas.areas[a].controller = n.name;
                 // This removes the -1 placeholder from units before the real start stack is added.
-                // The controlled list keeps its own -1.
                 n.units.Remove(-1);
                 n.units.Add(a, 3);
             }

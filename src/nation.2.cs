@@ -3,7 +3,7 @@ using System.Windows.Media;
 
 namespace world_domination
 {
-    class Nation
+    partial class Nation
     {
         public string name;
         public string goal;
