@@ -400,12 +400,10 @@ namespace world_domination
             Random rnd = new Random();
             foreach (Nation n in nations.nations)
             {
-                // The start area is drawn from 0 to Count-1, which includes key 0 and skips the
-                // highest key. Both gaps make the lookup throw when they are drawn.
-                int a = rnd.Next(0, areas.areas.Count);
+                int a = rnd.Next(1, areas.areas.Count + 1);
                 while (areas.areas[a].controller != null)
                 {
-                    a = rnd.Next(0, areas.areas.Count);
+                    a = rnd.Next(1, areas.areas.Count + 1);
                 }
                 areas.areas[a].controller = n.name;
                 // This removes the -1 placeholder from units before the real start stack is added.
