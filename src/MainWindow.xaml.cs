@@ -106,9 +106,7 @@ namespace world_domination
         {
             foreach (Nation n in nations.nations)
             {
-                // Every area of the nation's goal region must be in its controlled list. Closing
-                // the window does not stop the loop, so two nations can both be announced as
-                // winners.
+                // Every area of the nation's goal region must be in its controlled list.
                 if (areas.regions[n.goal].All(n.controlled.Contains))
                 {
                     txtNotification.Text = n.name + " wins!";
@@ -116,6 +114,7 @@ namespace world_domination
                     MessageBox.Show(n.name + " wins!");
                     this.Close();
                     main.Show();
+                    return;
                 }
             }
             foreach (Nation n in nations.nations)
@@ -171,14 +170,15 @@ namespace world_domination
                                                 MessageBox.Show("You have been attacked by " + n.name + "! You lost the battle.");
                                             }
                                             // The whole stack moves and the source area becomes
-                                            // unowned. The nation's controlled list is not
-                                            // updated, so it can drift from the board.
+                                            // unowned.
                                             areas.areas[con].units = areas.areas[un.Key].units;
                                             areas.areas[con].controller = n.name;
                                             areas.areas[un.Key].units = 0;
                                             areas.areas[un.Key].controller = null;
                                             n.units.Add(con, un.Value);
                                             n.units.Remove(un.Key);
+                                            n.controlled.Add(con);
+                                            n.controlled.Remove(un.Key);
                                         }
                                         else
                                         { // If the defender wins
@@ -191,11 +191,12 @@ namespace world_domination
                                             areas.areas[un.Key].units = 0;
                                             areas.areas[un.Key].controller = null;
                                             n.units.Remove(un.Key);
+                                            n.controlled.Remove(un.Key);
                                         }
                                         moved = true;
                                     }
                                 } // Move to no-man's-land
-                                else if (new Random().Next(2) == 1 && moved == false)
+                                else if (areas.areas[con].controller == null && new Random().Next(2) == 1 && moved == false)
                                 {
                                     areas.areas[con].units = areas.areas[un.Key].units;
                                     areas.areas[con].controller = n.name;
@@ -203,6 +204,8 @@ namespace world_domination
                                     areas.areas[un.Key].controller = null;
                                     n.units.Add(con, un.Value);
                                     n.units.Remove(un.Key);
+                                    n.controlled.Add(con);
+                                    n.controlled.Remove(un.Key);
                                     moved = true;
                                 }
                             }
@@ -227,6 +230,7 @@ namespace world_domination
                                 // wrapped because the key may already exist.
                                 areas.areas[ar].units = 1;
                                 areas.areas[ar].controller = n.name;
+                                n.controlled.Add(ar);
                                 try
                                 {
                                     n.units.Add(ar, 1);
@@ -238,7 +242,7 @@ namespace world_domination
                             }
                         }
                     }
-                    else
+                    else if (n.controlled.Count > 0)
                     {
                         int rng = new Random().Next(0, n.controlled.Count);
                         areas.areas[n.controlled[rng]].units += 1;
