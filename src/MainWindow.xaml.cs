@@ -466,9 +466,8 @@ namespace world_domination
                 nations.nations[0].units.Remove(selected_area);
                 nations.nations[0].controlled.Remove(selected_area);
             }
-            // Nuke mode does not check the owner. Clicking an unowned area throws because the
-            // controller key is null.
-            if (mode == 4)
+            // Nuke mode hits only an owned area. A click on a free area leaves nuke mode on.
+            if (mode == 4 && areas.areas[selected_area].controller != null)
             { // Nuke
                 areas.areas[selected_area].units = 0;
                 nations.str_to_nat[areas.areas[selected_area].controller].controlled.Remove(selected_area);
@@ -534,7 +533,7 @@ namespace world_domination
                     btnTurn.IsEnabled = true;
                 }
             }
-            else if (mode == 2 && !move_selected && movement_points > 0)
+            else if (mode == 2 && !move_selected && movement_points > 0 && areas.areas[selected_area].controller == "Player")
             { // Movement
                 move_selected = true;
                 move_from = selected_area;
@@ -564,8 +563,6 @@ namespace world_domination
                             nations.str_to_nat[areas.areas[selected_area].controller].units.Remove(selected_area);
                             if (nations.nations[0].units.Keys.Contains(selected_area))
                             {
-                                // This assumes the source is in the player's unit dictionary,
-                                // which a source area that isn't the player's would break.
                                 nations.nations[0].units[move_from] -= moved_amount;
                                 nations.nations[0].units[selected_area] += moved_amount;
                             }
@@ -596,6 +593,7 @@ namespace world_domination
                             // that were sent.
                             areas.areas[move_from].units = 0;
                             areas.areas[move_from].controller = null;
+                            nations.nations[0].units.Remove(move_from);
                             nations.nations[0].controlled.Remove(move_from);
                         }
                         else // Nothing happens (tie)
@@ -622,9 +620,10 @@ namespace world_domination
                             nations.nations[0].controlled.Remove(move_from);
                         }
                         areas.areas[selected_area].controller = "Player";
-                        // This adds the target to controlled again even if it is already there, so
-                        // duplicate entries can build up.
-                        nations.nations[0].controlled.Add(selected_area);
+                        if (!nations.nations[0].controlled.Contains(selected_area))
+                        {
+                            nations.nations[0].controlled.Add(selected_area);
+                        }
                         if (areas.areas[move_from].units == 0)
                         {
                             areas.areas[move_from].controller = null;
