@@ -19,6 +19,7 @@ namespace world_domination
         Dictionary<int, int> units = new Dictionary<int,int>(); //area and number of units
         Nations nations = new Nations();
         Areas areas = new Areas();
+        static Random rnd = new Random(); // one generator for every AI and pass
         public AI(Dictionary<int, int> u, Nations n, Areas a, Nation n2)
         {
             units = u;
@@ -39,18 +40,14 @@ namespace world_domination
             Dictionary<int, int> temp2 = units;
             Dictionary<int, int> units2 = new Dictionary<int, int>();
             foreach (KeyValuePair<int, int> temp in temp2){
-                if (number_of_units_left == 0){ break; }
+                if (number_of_units_left == 0){ add(units2, temp.Key, temp.Value); continue; }
 
                 // A stack outside the goal region moves to a random neighbour, even one with a
                 // single unit.
                 if (areas.areas[temp.Key].region != nation.goal){
-                    // A new Random is made on each pass. On .NET Framework it is time-seeded, so
-                    // instances made close together can pick the same index.
-                    Random rnd = new Random();
                     int n = rnd.Next(0, areas.areas[temp.Key].connections.Count);
                     int u = units[temp.Key];
-                    // Add throws if two stacks end up in the same area in units2.
-                    units2.Add(areas.areas[temp.Key].connections[n], u);
+                    add(units2, areas.areas[temp.Key].connections[n], u);
 
                     // Entering an area claims it. The check keeps controlled free of duplicates.
                     if (!nation.controlled.Contains(areas.areas[temp.Key].connections[n])){
@@ -70,10 +67,9 @@ namespace world_domination
                             }
                         }
                         if (ta.Count != 0){
-                            Random rnd = new Random();
                             int n = rnd.Next(0, ta.Count);
                             int u = units[temp.Key];
-                            units2.Add(ta[n], u);
+                            add(units2, ta[n], u);
 
                             if (!nation.controlled.Contains(ta[n])){
                                 nation.controlled.Add(ta[n]);
@@ -81,14 +77,22 @@ namespace world_domination
 
                             number_of_units_left = number_of_units_left - 1;
                         }
-                        else { units2.Add(temp.Key, temp.Value); }
+                        else { add(units2, temp.Key, temp.Value); }
                     }
-                    else { units2.Add(temp.Key, temp.Value); }
+                    else { add(units2, temp.Key, temp.Value); }
                 }
             }
             // Only the field is replaced. The dictionary the caller passed in is left as it was.
             units = units2;
             return nation;
+        }
+        /// <summary>
+        /// Puts a stack into the new map. A stack that ends in an area already there joins it.
+        /// </summary>
+        void add(Dictionary<int, int> map, int area, int u)
+        {
+            if (map.ContainsKey(area)) { map[area] += u; }
+            else { map.Add(area, u); }
         }
     }
 }

@@ -29,6 +29,8 @@ namespace world_domination
         private int movement_points = 2; // Default: 2 movement points per turn
         Areas areas = new Areas(); // The list of all the areas
         Nations nations = new Nations();
+        // One generator for battles, coin flips, reinforcements and cards
+        Random r = new Random();
         private List<string> tutorial = new List<string> { "Welcome to World Domination! (Except you don't really dominate the whole world, it's just Europe, North Africa and half of Asia). This is a short tutorial on how to play the game.", // Tutorial
                                                            "At the beginning of the game, you will be given a random goal. For example, capture all of the Western European areas. You can see your goal in the Goal section on the right side of the window.",
                                                            "The map is divided into REGIONS, which are in turn divided into AREAS (the colored squares). Areas can be controlled by you and your opponents. You can select an area by clicking on the square.",
@@ -60,10 +62,7 @@ namespace world_domination
         /// <returns></returns>
         private int simulate_battle(int units1, int units2, bool lucky)
         {
-            // Random.Next's upper bound is exclusive, so each roll is 1 to 5, never 6. A new
-            // Random per call is seeded from the clock, so calls made in quick succession can
-            // repeat the same rolls.
-            Random r = new Random();
+            // Random.Next's upper bound is exclusive, so each roll is 1 to 5, never 6.
             // Each side's score is its unit count plus one roll. For example, 4 attackers rolling
             // 2 score 6 against 3 defenders rolling 5, who score 8, so the defender wins.
             int num1 = r.Next(1, 6);
@@ -149,7 +148,7 @@ namespace world_domination
                                 {
                                     // A coin flip decides between scoring the threat and attacking
                                     // right away.
-                                    if (new Random().Next(2) == 1)
+                                    if (r.Next(2) == 1)
                                     {
                                         if (areas.areas[con].units >= areas.areas[un.Key].units)
                                         {
@@ -196,7 +195,7 @@ namespace world_domination
                                         moved = true;
                                     }
                                 } // Move to no-man's-land
-                                else if (areas.areas[con].controller == null && new Random().Next(2) == 1 && moved == false)
+                                else if (areas.areas[con].controller == null && r.Next(2) == 1 && moved == false)
                                 {
                                     areas.areas[con].units = areas.areas[un.Key].units;
                                     areas.areas[con].controller = n.name;
@@ -244,7 +243,7 @@ namespace world_domination
                     }
                     else if (n.controlled.Count > 0)
                     {
-                        int rng = new Random().Next(0, n.controlled.Count);
+                        int rng = r.Next(0, n.controlled.Count);
                         areas.areas[n.controlled[rng]].units += 1;
                         try
                         {
@@ -416,11 +415,10 @@ namespace world_domination
             }
             #endregion
             #region Setup Goals
-            Random rnd2 = new Random();
             foreach (Nation n in nations.nations)
             {
                 // Goals are drawn independently, so several nations can share a goal.
-                int g = rnd2.Next(0, areas.regions.Count);
+                int g = rnd.Next(0, areas.regions.Count);
                 n.goal = areas.regions.ElementAt(g).Key;
             }
             txtGoal.Text = "Your goal is to capture all of the areas in " + nations.nations[0].goal + ".";
@@ -523,9 +521,9 @@ namespace world_domination
                     txtNotification.Text = "You have " + movement_points + " movement points left.";
                     btnCard.IsEnabled = true;
                     // There is a 1 in 3 chance of drawing a random card after each placement.
-                    if (new Random().Next(0, 3) == 2)
+                    if (r.Next(0, 3) == 2)
                     { // Chance of getting a card
-                        int card_index = new Random().Next(0, cards.Count);
+                        int card_index = r.Next(0, cards.Count);
                         nations.nations[0].cards.Add(cards[card_index]);
                         nations.nations[0].areas_to_card = 4;
                     }
