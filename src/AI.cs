@@ -37,9 +37,8 @@ namespace world_domination
             // A stack only counts against this limit when it actually moves, so stacks that stay
             // put leave it untouched.
             int number_of_units_left = 2; //max amount of units that can be used this turn.
-            Dictionary<int, int> temp2 = units;
             Dictionary<int, int> units2 = new Dictionary<int, int>();
-            foreach (KeyValuePair<int, int> temp in temp2){
+            foreach (KeyValuePair<int, int> temp in units){
                 if (number_of_units_left == 0){ add(units2, temp.Key, temp.Value); continue; }
 
                 // A stack outside the goal region moves to a random neighbour, even one with a
